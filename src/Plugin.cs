@@ -48,7 +48,6 @@ public class Plugin : BaseUnityPlugin
         public static void GrabItemPatch(ref HoarderBugAI __instance, NetworkObject item)
         {
             var hoarderBug = __instance;
-            var heldItem = hoarderBug.heldItem;
 
             int x = Random.Range(0, 100);
 
