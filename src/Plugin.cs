@@ -36,9 +36,9 @@ public class Plugin : BaseUnityPlugin
             if (timeSinceLastUsage >= 2f || timeSinceLastUsage == 0f)
             {
                 hoarderInfo.timeSinceLastUsage = 0f;
-                int x = Random.Range(0,100);
+                int roll = Random.Range(0,100);
                 // Range(0,100) yields 0..99, so values 0..25 give 26 chances in 100 per attempt.
-                if(x <= 25) {heldItem.itemGrabbableObject.UseItemOnClient(true); }
+                if(roll <= 25) {heldItem.itemGrabbableObject.UseItemOnClient(true); }
             }
             hoarderInfo.timeSinceLastUsage += Time.deltaTime;
         }
@@ -49,13 +49,13 @@ public class Plugin : BaseUnityPlugin
         {
             var hoarderBug = __instance;
 
-            int x = Random.Range(0, 100);
+            int roll = Random.Range(0, 100);
 
             var hoarderInfo = hoarderBug.NetworkObject.gameObject.GetComponent<HoarderBugInfoObject>();
             if (hoarderInfo == null) hoarderInfo = hoarderBug.NetworkObject.gameObject.AddComponent<HoarderBugInfoObject>();
 
             // Values 0..30 give a 31 in 100 chance of using the item right after it is grabbed.
-            if(x <= 30) { hoarderBug.heldItem.itemGrabbableObject.UseItemOnClient(true); }
+            if(roll <= 30) { hoarderBug.heldItem.itemGrabbableObject.UseItemOnClient(true); }
         }
     }
 }
